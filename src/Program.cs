@@ -14,9 +14,8 @@ namespace Capstone
     {
         static void Main(string[] args)
         {
-            // Attaches the .mdf file under a LocalDB-style user instance of SQL Express. Needs
-            // that file path and SQLEXPRESS to exist.
-            SqlConnection con = new SqlConnection("Data Source=.\\SQLEXPRESS;AttachDbFilename=D:\\Capstone\\cstone\\06 Programming\\6.7 DB\\Backup\\DB_official\\BUS_demo.mdf;Integrated Security=True;Connect Timeout=30;User Instance=True");
+            // The connection string is the BUS_demo setting in App.config.
+            SqlConnection con = new SqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["BUS_demo"].ConnectionString);
 
             #region SQL conntection
             SqlCommand com = new SqlCommand("SP_VIEWLISTBUSSTOP", con);
