@@ -40,8 +40,10 @@ INSERT INTO LINE VALUES
     (4, 'BX08', 'BX09', 1),
     (5, 'BX09', 'BX14', 2),
     (6, 'BX07', 'BX09', 1.5),
-    (7, 'BX14', 'BX15', 3);
--- Route 4 has no segments yet.
+    (7, 'BX14', 'BX15', 3),
+    (8, 'BX15', 'BX14', 3);
+-- Segments 7 and 8 run both ways between BX14 and BX15; no route takes 8. Route 4 has no
+-- segments yet.
 INSERT INTO BUSROUTE VALUES (1), (2), (3), (4);
 INSERT INTO ROUTEDETAIL VALUES
     (1, 1, 1), (1, 2, 2), (1, 7, 3),

@@ -7,8 +7,8 @@ namespace Capstone
     {
         /// <summary>
         /// Depth-first search that prints every path from the current node to lnode; result holds
-        /// the segments walked so far and is used as a stack. There is no visited check, so a cycle
-        /// in the segment graph recurses without end. fnode is only the start label for printing.
+        /// the segments walked so far and is used as a stack. A segment back to a stop already on
+        /// the path is skipped, so a cycle ends the walk. fnode is only the start label for printing.
         /// </summary>
         public void viewfinder(string fnode, string node, List<cLine> result, string lnode, List<cLine> line, List<cResult> res)
         {
@@ -21,7 +21,7 @@ namespace Capstone
             }
             foreach (cLine a in line)
             {
-                if (a.sourceNode.Equals(node))
+                if (a.sourceNode.Equals(node) && !a.targetNode.Equals(node) && !result.Exists(r => r.sourceNode.Equals(a.targetNode)))
                 {                    
                     // Push, recurse, then pop, so result is back to its prior contents when the
                     // loop moves on to the next segment.
