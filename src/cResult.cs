@@ -68,19 +68,20 @@ namespace Capstone
         /// <summary>
         /// Picks the route shown for a segment. At the two ends it looks for a route shared with
         /// the neighbouring segment, falling back to the segment's last route. Inner segments
-        /// follow the route chosen for the previous segment. Needs at least two segments, because
-        /// it indexes linelist[1] and linelist[Count - 2].
+        /// follow the route chosen for the previous segment, and take route 0 where no route serves
+        /// them. A path of one segment is its own neighbour and takes its first route.
         /// </summary>
         public int getroute(cLine line, List<cLine> linelist)
         {
             if (line.LineID == linelist[0].LineID)
             {
+                int n = linelist.Count > 1 ? 1 : 0;
                 foreach (int p in line.nRoute)
                 {
-                    foreach (int q in linelist[1].nRoute)
+                    foreach (int q in linelist[n].nRoute)
                     {
                         if (p == q) return p;
-                        if(p==line.nRoute[line.nRoute.Count-1] && q==linelist[1].nRoute[linelist[1].nRoute.Count-1])
+                        if(p==line.nRoute[line.nRoute.Count-1] && q==linelist[n].nRoute[linelist[n].nRoute.Count-1])
                         return p;
                     }
                 }
@@ -109,7 +110,7 @@ namespace Capstone
             {
                 if (p == j) return p;
             }
-            return line.nRoute[0];
+            return line.nRoute.Count > 0 ? line.nRoute[0] : 0;
         }
         /// <summary>
         /// Lists each segment with its chosen route and marks a change wherever the route differs

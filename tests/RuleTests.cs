@@ -45,6 +45,17 @@ namespace Capstone.Tests
 
             Assert.Equal("\n xuong tai tram S-> tram A tuyen: 2, tram A-> tram B tuyen: 2, "
                 + " xuong tai tram B-> tram T tuyen: 3, ", path.getnumber());
+
+            cResult direct = new cResult();
+            direct.addLine(Segment(4, "S", "T", 1, 2, 3));
+            Assert.Equal("\n xuong tai tram S-> tram T tuyen: 2, ", direct.getnumber());
+
+            // An inner segment that no route takes shows route 0.
+            cResult unserved = new cResult();
+            unserved.addLine(Segment(5, "S", "A", 1, 1));
+            unserved.addLine(Segment(6, "A", "B", 1));
+            unserved.addLine(Segment(7, "B", "T", 1, 1));
+            Assert.Contains(" xuong tai tram A-> tram B tuyen: 0, ", unserved.getnumber());
         }
     }
 }
