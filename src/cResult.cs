@@ -172,9 +172,9 @@ namespace Capstone
                     }
                     if(k==0)
                     {
-                        // Removing while the index moves forward skips the element after the
-                        // removed one.
+                        // Step back so the element after the removed one is not skipped.
                         candi.RemoveAt(o);
+                        --o;
                     }
                 }
                 if (candi.Count == 0)
