@@ -4,12 +4,6 @@ using System.Data.SqlClient;
 using System.Data;
 namespace Capstone
 {
-    /// <summary>
-    /// Inside this namespace this class hides System.Object for the unqualified name Object.
-    /// </summary>
-    class Object
-    {
-    }
     class Program
     {
         static void Main(string[] args)
