@@ -39,7 +39,6 @@ namespace Capstone
         public void ShowResult(List<cLine> reLine, string fnode,List<cResult> res)
         {
             Console.Write(fnode + " ");
-            cRoute a = new cRoute();
             
             cResult k = new cResult();
             foreach (cLine p in reLine)
@@ -51,7 +50,7 @@ namespace Capstone
             k.nodes = reLine.Count + 1; //number of nodes in route 
             // getLength must run before showResult_shortest reads length, because only getLength
             // sets that field.
-            Console.WriteLine(k.ID+" "+k.printNodeinRoute()+" length = "+k.getLength()+" nodes: "+k.nodes.ToString()+" "+k.getnumber());
+            Console.WriteLine(k.ID+" "+k.printNodeinRoute()+" length = "+k.getLength()+" nodes: "+k.nodes+" "+k.getnumber());
             res.Add(k);
             
         }

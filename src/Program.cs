@@ -100,9 +100,7 @@ namespace Capstone
             #region main processing
             List<cLine> result = new List<cLine>();// luu duong di
             List<cResult> res = new List<cResult>();//ket qua
-            List<int> listroute = new List<int>();
             Processing p = new Processing();
-            Program pro = new Program();
 
             // The start and end stops are fixed. The start is passed as both fnode and node.
             p.viewfinder("BX06", "BX06", result, "BX14", Line, res);

@@ -54,11 +54,11 @@ namespace Capstone
             {
                 if (scale == line.Count - 1)
                 {
-                    result = result + p.sourceNode.ToString() + p.targetNode.ToString();
+                    result = result + p.sourceNode + p.targetNode;
                 }
                 else
                 {
-                    result += p.sourceNode.ToString();
+                    result += p.sourceNode;
                     ++scale;
                 }
             }
@@ -118,7 +118,6 @@ namespace Capstone
         /// </summary>
         public string getnumber()
         {
-            int sum = 0;
             string result="\n";
             int x = 0;
             int a;
@@ -184,7 +183,7 @@ namespace Capstone
                     nResult = nResult + " r " + line[i + 1].nRoute[0];
                 }
             }
-            return result.ToString()+" times and path is "+nResult;
+            return result+" times and path is "+nResult;
         }
         #endregion
     }

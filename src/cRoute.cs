@@ -50,7 +50,7 @@ namespace Capstone
             {
                 sum = sum + l.nLength;
             }
-            result = "Length = " + sum.ToString();
+            result = "Length = " + sum;
             // An empty route sums to 0 and prints a message in place of the length.
             if (sum == 0) return "tuyen khong co tram xe";
             else return result;
@@ -67,11 +67,11 @@ namespace Capstone
             {
                 if (scale == line.Count - 1)
                 {
-                    result = result + p.sourceNode.ToString() + "->" + p.targetNode.ToString();
+                    result = result + p.sourceNode + "->" + p.targetNode;
                 }
                 else
                 {
-                    result = result + p.sourceNode.ToString() + "->";
+                    result = result + p.sourceNode + "->";
                     ++scale;
                 }
             }
