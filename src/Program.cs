@@ -44,8 +44,8 @@ namespace Capstone
             {
                 // Columns are read by position: ID, source stop, target stop, length. Parse throws
                 // on non-numeric values.
-                cLine node = new cLine(int.Parse(dt1.Rows[i][0].ToString()), dt1.Rows[i][1].ToString(), dt1.Rows[i][2].ToString(), double.Parse(dt1.Rows[i][3].ToString()));
-                Line.Add(node);
+                cLine line = new cLine(int.Parse(dt1.Rows[i][0].ToString()), dt1.Rows[i][1].ToString(), dt1.Rows[i][2].ToString(), double.Parse(dt1.Rows[i][3].ToString()));
+                Line.Add(line);
             }
             con.Close();
             #endregion
@@ -61,8 +61,8 @@ namespace Capstone
             for (int i = 0; i < dt2.Rows.Count; ++i)//tra ve so tuyen xe buyt
             {
 
-                cRoute node = new cRoute(int.Parse(dt2.Rows[i][0].ToString()));
-                Route.Add(node);
+                cRoute route = new cRoute(int.Parse(dt2.Rows[i][0].ToString()));
+                Route.Add(route);
             }
             con.Close();
             DataTable dt3 = new DataTable();

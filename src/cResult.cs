@@ -11,7 +11,7 @@ namespace Capstone
         public int ID;
         public int nodes;
         public double length;
-        public string numnodes;
+        public string strNodes;
         public List<cLine> line = new List<cLine>();
         #endregion
         #region constructor and methods
@@ -44,7 +44,7 @@ namespace Capstone
             return length;
         }
         /// <summary>
-        /// Stop IDs are joined with no separator. The result is also cached in numnodes.
+        /// Stop IDs are joined with no separator. The result is also cached in strNodes.
         /// </summary>
         public string printNodeinRoute()
         {
@@ -62,8 +62,8 @@ namespace Capstone
                     ++scale;
                 }
             }
-            numnodes = result;
-            return numnodes;
+            strNodes = result;
+            return strNodes;
         }
         /// <summary>
         /// Picks the route shown for a segment. At the two ends it looks for a route shared with
