@@ -62,28 +62,28 @@ namespace Capstone
         {
             if (res.Count == 0) return "";
             string result="";
-            List<string> deli = new List<string>();
+            List<string> ties = new List<string>();
             cResult cmpare = res[0];
             result = "result: Path " + res[0].printNodeinRoute() + " Length: " + res[0].length + " is the shortest way";
-            deli.Add(result);
+            ties.Add(result);
             for (int i = 1; i < res.Count; ++i)
             {
                 if(res[i].length<cmpare.length)
                 {
                     // A strictly shorter path drops all the earlier ties.
-                    deli.Clear();
+                    ties.Clear();
                     cmpare = res[i];
                     result = "result: Path " + res[i].printNodeinRoute() + " Length: " + res[i].length + " is the shortest way";
-                    deli.Add(result);
+                    ties.Add(result);
                 }
                 else if (res[i].length == cmpare.length)
                 {
                     result = "result: Path " + res[i].printNodeinRoute() + " Length: " + res[i].length + " is the shortest way";
-                    deli.Add(result);
+                    ties.Add(result);
                 }
             }
             result="";
-            foreach (string p in deli)
+            foreach (string p in ties)
             {
                 result += p + "\n";
             }
@@ -96,27 +96,27 @@ namespace Capstone
         {
             if (res.Count == 0) return "";
             string result = "";
-            List<string> deli = new List<string>();
+            List<string> ties = new List<string>();
             cResult cmpare = res[0];
             result = "result: Path " + res[0].printNodeinRoute() + " number of node: " + res[0].nodes + " is the least bus stop way";
-            deli.Add(result);
+            ties.Add(result);
             for (int i = 1; i < res.Count; ++i)
             {
                 if (res[i].nodes < cmpare.nodes)
                 {
-                    deli.Clear();
+                    ties.Clear();
                     cmpare = res[i];
                     result = "result: Path " + res[i].printNodeinRoute() + " number of node: " + res[i].nodes + " is the least bus stop way";
-                    deli.Add(result);
+                    ties.Add(result);
                 }
                 else if (res[i].nodes == cmpare.nodes)
                 {
                     result = "result: Path " + res[i].printNodeinRoute() + " number of node: " + res[i].nodes + " is the least bus stop way";
-                    deli.Add(result);
+                    ties.Add(result);
                 }
             }
             result="";
-            foreach (string p in deli)
+            foreach (string p in ties)
             {
                 result = result + p + '\n';
             }
@@ -128,10 +128,10 @@ namespace Capstone
         public string showResult_leastchange(List<cResult> res)
         {
             string result = "";
-            List<string> deli = new List<string>();
+            List<string> ties = new List<string>();
             cResult cmpare = res[0];
             result = "result: Path " + res[0].printNodeinRoute() + " number of node: " + res[0].nodes + " is the least bus stop way";
-            deli.Add(result);
+            ties.Add(result);
             return "";
         }
     }
